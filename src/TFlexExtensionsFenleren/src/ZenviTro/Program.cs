@@ -1,0 +1,16 @@
+namespace ZenviTro
+{
+	using System;
+	using System.Windows.Forms;
+
+	internal sealed class Program
+	{
+		[STAThread]
+		static void Main(string[] args)
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new MainForm());
+		}
+	}
+}
