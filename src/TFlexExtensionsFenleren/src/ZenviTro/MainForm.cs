@@ -69,14 +69,14 @@ namespace ZenviTro
 			ChildWnd.WindowState = FormWindowState.Maximized;			
 			ChildWnd.Show();
 		}
-		// Open confog lib dialog window
+		// Open config lib dialog window
 		private void ConfigLibToolStripMenuItemClick(object sender, System.EventArgs e)
 		{
 			openConfLib = new ConfigLibForm();
 			openConfLib.Owner = this; // Make main form parent for config lib form.
 			openConfLib.Show();
 		}
-		// Exit from aplication
+		// Exit from application
 		private void Exit_TlStrpMnItmClick(object sender, System.EventArgs e)
 		{
 			Application.Exit();
@@ -91,7 +91,7 @@ namespace ZenviTro
 		{
 			LayoutMdi(MdiLayout.TileVertical);
 		}
-		// Hoorizontal tile window list case on
+		// Horizontal tile window list case on
 		private void Horizontal_TlStrpMnItmClick(object sender, System.EventArgs e)
 		{
 			LayoutMdi(MdiLayout.TileHorizontal);
@@ -100,7 +100,7 @@ namespace ZenviTro
 		private void AboutProgram_TlStrpMnItmClick(object sender, System.EventArgs e)
 		{
 			AboutProgramForm aboutF = new AboutProgramForm();
-			aboutF.Owner = this; // make main form a onwer of about form.
+			aboutF.Owner = this; // make main form an owner of about form.
 			aboutF.Show();
 		}
 
